@@ -127,6 +127,12 @@ namespace ROI
             MoveCentreBy((Int32)Math.Ceiling(x), (Int32)Math.Ceiling(y));
         }
 
+        public void MoveCentreBy(Int32 x, Int32 y)
+        {
+            _rectangle.Offset(x, y);
+            CheckFixedBounds();
+        }
+
         public void Resize(Single scale)
         {
             if (scale > 0)
@@ -155,6 +161,11 @@ namespace ROI
             _rectangle.Width = Width > PREVIEW_WINDOW_WIDTH ? PREVIEW_WINDOW_WIDTH : Width;
             _rectangle.Height = Height > PREVIEW_WINDOW_HEIGHT ? PREVIEW_WINDOW_HEIGHT : Height;
         } 
+
+        private void CheckScaledBounds()
+        {
+            _rectangle.Intersect(new Rectangle(0, 0, PREVIEW_WINDOW_WIDTH, PREVIEW_WINDOW_HEIGHT));
+        }
         #endregion
     }
 }
