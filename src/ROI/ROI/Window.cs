@@ -148,11 +148,11 @@ namespace ROI
 
         private void CheckFixedBounds()
         {
-            if (Left + Width >= 320 + 1)
+            if (Left + Width > PREVIEW_WINDOW_WIDTH)
             {
                 _rectangle.X = Left - (Right - PREVIEW_WINDOW_WIDTH);
             }
-            if (Top + Height >= 240 + 1)
+            if (Top + Height > PREVIEW_WINDOW_HEIGHT)
             {
                 _rectangle.Y = PREVIEW_WINDOW_HEIGHT - Height;
             }
